@@ -339,10 +339,8 @@ namespace IDP1000
                     sender.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.PacketInformation, 1);
                     sender.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 2000);
                     sender.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastLoopback, 0);
-                    sender.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 0);
                     sender.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontRoute, false);
                     sender.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Broadcast, true);
-                    sender.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.HopLimit, 4);
                     sender.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.ReuseAddress, 4);
                     sender.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 4);
 
@@ -390,7 +388,7 @@ namespace IDP1000
                             catch (Exception exc)
                             {
                                 se = exc;
-                                if (Module1.GetLastError() == Module1.WSAEWOULDBLOCK)
+                                if ((se is SocketException) && (((SocketException)se).ErrorCode == Module1.WSAEWOULDBLOCK))
                                 {
                                     Module1.Sleep(200);
                                     if ((Module1.GetTickCount() - dwTicketCount) > 5000)
@@ -447,9 +445,9 @@ namespace IDP1000
             {
                 if (sender != null)
                 {
-                    sender.Shutdown(SocketShutdown.Both);
                     if (sender.Connected)
-                        sender.Close();
+                        sender.Shutdown(SocketShutdown.Both);
+                    sender.Close();
                 }
             }
 

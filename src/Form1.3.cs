@@ -732,7 +732,7 @@ namespace IDP1000
             PHServiceButton.Text = LangRes[Module1.SelectedLanguage].GetString("String_PHServiceButton");
             NozzlePatternButton.Text = LangRes[Module1.SelectedLanguage].GetString("String_NozzlePatternButton");
             NWConfigButton.Text = LangRes[Module1.SelectedLanguage].GetString("String_NWConfigButton");
-            SytelixStallButton.Text = LangRes[Module1.SelectedLanguage].GetString("string_RecoverMotor");
+            MaxxaStallButton.Text = LangRes[Module1.SelectedLanguage].GetString("string_RecoverMotor");
             ServiceInfoTextBox.Text = LangRes[Module1.SelectedLanguage].GetString("String_ServiceInfoTextBox");
 
             // Service page: More Button

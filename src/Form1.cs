@@ -287,12 +287,6 @@ namespace IDP1000
         public System.Collections.Generic.List<IpPrinter> PreConfiguredPrinterList;
 
         /// <summary>
-        /// The W entry point takes UTF-16, which matches CharSet.Unicode.
-        /// </summary>
-        [DllImport("user32.dll", CharSet = CharSet.Unicode)]
-        private static extern IntPtr LoadIconW(IntPtr hInstance, IntPtr lpIconName);
-
-        /// <summary>
         /// This sets up the resources, language tables, fixed texts and the tray icon. Any failure
         /// here stops the form from being created.
         /// </summary>
@@ -385,12 +379,7 @@ namespace IDP1000
                 /*
                  * use embedded icon
                  */
-                IntPtr f = Marshal.GetHINSTANCE(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0]); 
-                // 103 is an integer resource ID passed as a pointer, not a string name. An icon
-                // from LoadIcon is shared by the system, and Icon.FromHandle does not take
-                // ownership, so nothing here destroys the handle.
-                IntPtr icon = LoadIconW(f, new IntPtr(103)); //IDI_FAVICON
-                notifyIcon1.Icon = Icon.FromHandle(icon);
+                notifyIcon1.Icon = this.Icon;
                 /*
                  * Hooking into the shown and resize events, so can Hide() the form instead and use NotifyIcon
                  * */
