@@ -873,9 +873,9 @@ namespace IDP1000
 
         private void notifyIcon1_Click(object sender, EventArgs e)
         {
-            // Acts only while minimized, so a click on the tray icon while the window is showing
-            // does nothing.
-            if (WindowState == FormWindowState.Minimized)   
+            // Acts only while minimized or hidden to the tray (Mono reports a hidden form as
+            // Normal), so a click on the tray icon while the window is showing does nothing.
+            if ((WindowState == FormWindowState.Minimized) || (Visible == false))
             {
                 // Reveal the main application with its taskbar entry
                 this.ShowInTaskbar = true;

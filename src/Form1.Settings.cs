@@ -83,8 +83,14 @@ namespace IDP1000
         {
             try
             {
+                string address = "http://" + WebLinkLabel.Text;
                 WebLinkLabel.LinkVisited = true;
-                System.Diagnostics.Process.Start("http://" + WebLinkLabel.Text);
+                // under Mono on Linux the shell start of an address finds no browser: the
+                // desktop's xdg-open takes it
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", address);
+                else
+                    System.Diagnostics.Process.Start(address);
             }
             catch (Exception ex)
             {
