@@ -730,8 +730,9 @@ namespace IDP1000
                 } // switch (PrinterMachineState)
 
 
-                //if printer status changed to error while application was minimized..
-                if ((WindowState == FormWindowState.Minimized) && (shouldNotify == true) && (PrinterMachineState_HasError == true))
+                //if printer status changed to error while application was minimized (or hidden to the
+                //tray: Mono reports a hidden form as Normal)..
+                if (((WindowState == FormWindowState.Minimized) || (Visible == false)) && (shouldNotify == true) && (PrinterMachineState_HasError == true))
                 {
                     //..then notify user
                     notifyIcon1.BalloonTipIcon = ToolTipIcon.Info;

@@ -28,10 +28,18 @@ namespace IDP1000.Tests
             Folder = folder;
         }
 
-        /// <summary>Starts the program in a new folder, or again in the folder of an earlier one.</summary>
-        public static App Start(App earlier = null, params string[] args)
+        /// <summary>A new working folder with an empty settings folder.</summary>
+        public static string NewFolder()
         {
-            string folder = (earlier != null) ? earlier.Folder : Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "idp1000-" + Guid.NewGuid().ToString("N"))).FullName;
+            string folder = Path.Combine(Path.GetTempPath(), "idp1000-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "IDP1000Ref"));
+            return folder;
+        }
+
+        /// <summary>Starts the program in the given working folder, or in a new one.</summary>
+        public static App Start(string folder = null, params string[] args)
+        {
+            folder = folder ?? NewFolder();
             Environment.CurrentDirectory = folder;
             App app = new App(folder);
             app.thread = new Thread(() => AppDomain.CurrentDomain.ExecuteAssembly(ExePath, args));
@@ -149,9 +157,23 @@ namespace IDP1000.Tests
             return message;
         }
 
-        public void Restart()
+        public string SettingsFile(string name)
         {
-            Dispose();
+            return Path.Combine(Folder, "IDP1000Ref", name);
+        }
+
+        /// <summary>True when no dialog opens within the time.</summary>
+        public bool NoDialog(int seconds = 2)
+        {
+            try
+            {
+                Dialog(seconds);
+                return false;
+            }
+            catch (TimeoutException)
+            {
+                return true;
+            }
         }
 
         public void Dispose()

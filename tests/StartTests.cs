@@ -69,11 +69,11 @@ namespace IDP1000.Tests
                 app.Do(f => App.Find<ComboBox>(f, "AppListEditComboBox").Text = name);
                 app.Click("AppListAddButton");
             }
-            string listFile = Path.Combine(app.Folder, "IDP1000Ref", "AppList.txt");
+            string listFile = app.SettingsFile("AppList.txt");
             Assert.Equal(new[] { "Etiketten", "Versand" }, File.ReadAllLines(listFile));
             app.Dispose();
 
-            app = App.Start(app);
+            app = App.Start(app.Folder);
             app.Tab("MarginTabPage");
             app.Tab("ListTabPage");
             Assert.Equal(new[] { "Alignment/Druckkopfausrichtung", "Laserjet", "Etiketten", "Versand" }, app.Items("AppListComboBox"));
