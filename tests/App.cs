@@ -48,6 +48,8 @@ namespace IDP1000.Tests
             app.thread.Start();
             app.Form = Wait(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "Form1" && f.IsHandleCreated), 20);
             app.Until(f => Field<System.Windows.Forms.Timer>(f, "DevIDPollTimer").Enabled, 30);
+            // as in a new process: nobody logged in
+            app.Form.GetType().Assembly.GetType("IDP1000.Module1").GetField("LoginSuccess").SetValue(null, 0);
             return app;
         }
 
@@ -139,16 +141,17 @@ namespace IDP1000.Tests
             return Get(f => Find<TabControl>(f, "MainTabControl").SelectedTab.Name);
         }
 
-        /// <summary>The open dialog (a message box or the login), waited for.</summary>
-        public Form Dialog(int seconds = 15)
+        /// <summary>The open dialog (a message box, or the login), waited for.</summary>
+        public Form Dialog(int seconds = 15, bool messageBox = false)
         {
-            return Wait(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name != "Form1" && f.Visible), seconds);
+            return Wait(() => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Name != "Form1" && f.Visible
+                && (!messageBox || f.GetType().Name.Contains("MessageBox"))), seconds);
         }
 
         /// <summary>Closes the open message box and gives its text.</summary>
         public string Answer(int seconds = 15)
         {
-            Form box = Dialog(seconds);
+            Form box = Dialog(seconds, true);
             string message = (string)box.Invoke((Func<string>)(() =>
                 (string)box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .First(fi => fi.FieldType == typeof(string) && fi.Name.Contains("text")).GetValue(box)));
@@ -178,6 +181,17 @@ namespace IDP1000.Tests
 
         public void Dispose()
         {
+            // no poll in progress: its handler lets other messages run midway
+            for (int i = 0; i < 10 && Form.IsHandleCreated; i++)
+            {
+                Do(f => Field<System.Windows.Forms.Timer>(f, "DevIDPollTimer").Enabled = false);
+                Thread.Sleep(1200);
+                if (!Get(f => Field<System.Windows.Forms.Timer>(f, "DevIDPollTimer").Enabled))
+                    break;
+            }
+            // dialogs that a failed test left open
+            foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray())
+                dialog.Invoke((Action)dialog.Close);
             if (Form.IsHandleCreated)
                 Form.Invoke((Action)(() => { Field<NotifyIcon>(Form, "notifyIcon1").Visible = false; Form.Close(); Form.Dispose(); }));
             thread.Join(10000);

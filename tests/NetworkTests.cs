@@ -15,7 +15,7 @@ namespace IDP1000.Tests
             app.Until(f => App.Find<Label>(f, "PrinterNameLabel").Text == "ZENDANEXIDP1002"
                 && App.Find<Label>(f, "SerialNumberLabel").Text == "Ser# ZX2026001"
                 && App.Find<Label>(f, "PrinterMSLabel").Text == "IDLE"
-                && App.Find<TabPage>(f, "MarginTabPage").Enabled, 15);
+                && App.Find<TabPage>(f, "MarginTabPage").Enabled && App.Field<bool>(f, "Connected"), 15);
         }
 
         internal static void ConnectManually(App app, string address)
