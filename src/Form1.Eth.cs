@@ -211,14 +211,6 @@ namespace IDP1000
             return true;
         }
 
-        // Sends the zero-terminated command on the connection
-        private unsafe static void Socket_SendCommand(Socket sender, sbyte* CmdStr)
-        {
-            byte[] command = new byte[new string(CmdStr).Length];
-            Marshal.Copy((IntPtr)CmdStr, command, 0, command.Length);
-            sender.Send(command);
-        }
-
         public unsafe bool Socket_TCPSendData(sbyte* CmdStr)
         {
             Socket sender = Socket_ConnectPrinter();
@@ -227,7 +219,7 @@ namespace IDP1000
 
             try
             {
-                Socket_SendCommand(sender, CmdStr);
+                sender.Send(Printer_CommandToSend(CmdStr));
                 return true;
             }
             catch (SocketException)
@@ -255,7 +247,7 @@ namespace IDP1000
             try
             {
                 if (CmdStr != null)
-                    Socket_SendCommand(sender, CmdStr);
+                    sender.Send(Printer_CommandToSend(CmdStr));
 
                 while ((count < BufferSize) && ((count == 0) || (received[count - 1] != '\n')))
                 {

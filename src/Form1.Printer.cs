@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
@@ -53,6 +54,14 @@ namespace IDP1000
         private static byte[] Printer_CommandBytes(string Command)
         {
             return Encoding.ASCII.GetBytes(Command + "\r\n\0");
+        }
+
+        // The bytes of a zero-terminated command, without the zero, for the port
+        private static unsafe byte[] Printer_CommandToSend(sbyte* CmdStr)
+        {
+            byte[] command = new byte[new string(CmdStr).Length];
+            Marshal.Copy((IntPtr)CmdStr, command, 0, command.Length);
+            return command;
         }
 
         /// <summary>

@@ -91,8 +91,7 @@ namespace IDP1000
         {
             try
             {
-                byte[] command = new byte[new string(CmdStr).Length];
-                Marshal.Copy((IntPtr)CmdStr, command, 0, command.Length);
+                byte[] command = Printer_CommandToSend(CmdStr);
 
                 using (FileStream port = new FileStream(USBDevicePath + USBDeviceNameStr, FileMode.Open, FileAccess.Write))
                 {
