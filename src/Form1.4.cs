@@ -381,7 +381,9 @@ namespace IDP1000
                     AdvancedTabPage.Enabled = true;
                 }
                 else
-                    MainTabControl.SelectedTab = StatusTabPage;
+                    // once the current tab change is done: under Mono, MainTabControl_Selecting
+                    // runs midway through the change to Advanced, whose rest would show its page
+                    BeginInvoke(new MethodInvoker(() => MainTabControl.SelectedTab = StatusTabPage));
             }
             else
             {

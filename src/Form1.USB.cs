@@ -16,7 +16,7 @@ namespace IDP1000
 
         /// <summary>
         /// Lists the USB printer ports and selects the user's printer ("Default" and an unknown
-        /// one select the first).
+        /// one select the first), and saves it while USB is the checked port.
         /// </summary>
         public void EnumerateMultiUSBPorts(bool SelectUserPrinter)
         {
@@ -41,6 +41,9 @@ namespace IDP1000
                 UserSelectedUSBPrinterStr = USBPrinterListComboBox.Items[index].ToString();
                 USBDeviceNameStr = UserSelectedUSBPrinterStr;
                 USBPrinterListComboBox.SelectedIndex = index;
+                // while USB is the checked port, the listed printer is the port the user takes
+                if (USBRadioButton.Checked == true)
+                    App_SavePortSettingsToDisc(UserSelectedUSBPrinterStr);
             }
         }
 

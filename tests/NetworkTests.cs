@@ -38,6 +38,7 @@ namespace IDP1000.Tests
                 Assert.Equal(new[] { Entry }, app.Items("EthSelectComboBox"));
                 app.Select("EthSelectComboBox", Entry);
                 WaitConnected(app);
+                Assert.Equal(new[] { "ETH", "192.0.2.2" }, File.ReadAllLines(app.SettingsFile("PortSettings.txt")));
 
                 app.Check("MulticastRadioButton");
                 app.Click("EthScanButton");

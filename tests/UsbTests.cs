@@ -46,12 +46,13 @@ namespace IDP1000.Tests
         public void TheChosenUsbPrinterIsSelectedAgainAtTheNextStart()
         {
             Printer.Send("reset");
-            App app = App.Start();
-            NetworkTests.ConnectManually(app, "192.0.2.2");
+            // a network printer was chosen before
+            string folder = App.NewFolder();
+            File.WriteAllLines(Path.Combine(folder, "IDP1000Ref", "PortSettings.txt"), new[] { "ETH", "idp-printer" });
+            App app = App.Start(folder);
             NetworkTests.WaitConnected(app);
             app.Check("USBRadioButton");
-            app.Do(f => App.Find<ComboBox>(f, "USBPrinterListComboBox").SelectedIndex = -1);
-            app.Select("USBPrinterListComboBox", "lp0");
+            Assert.Equal("lp0", app.Text("USBPrinterListComboBox"));
             Assert.Equal(new[] { "USB", "lp0" }, File.ReadAllLines(app.SettingsFile("PortSettings.txt")));
             app.Dispose();
 
