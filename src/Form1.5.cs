@@ -242,8 +242,14 @@ namespace IDP1000
             // then starts hidden, with no taskbar entry and only the tray icon showing.
             if (mStartMinimized == true)
             {    
-                this.ShowInTaskbar = false;
-                WindowState = FormWindowState.Minimized;        
+                // (under Mono a change of ShowInTaskbar makes a new window and raises Load again,
+                // a hidden window has no taskbar entry there anyway, and the window is shown after
+                // Load whatever is set here: it is minimized once shown, in Form1_Shown)
+                if (Environment.OSVersion.Platform != PlatformID.Unix)
+                {
+                    this.ShowInTaskbar = false;
+                    WindowState = FormWindowState.Minimized;        
+                }
                 this.Hide();
                 notifyIcon1.Visible = true;
             }
@@ -877,9 +883,13 @@ namespace IDP1000
             // Normal), so a click on the tray icon while the window is showing does nothing.
             if ((WindowState == FormWindowState.Minimized) || (Visible == false))
             {
-                // Reveal the main application with its taskbar entry
-                this.ShowInTaskbar = true;
+                // Reveal the main application with its taskbar entry (Mono: see Form1_Load)
+                if (Environment.OSVersion.Platform != PlatformID.Unix)
+                    this.ShowInTaskbar = true;
 
+                // (under Mono the window keeps the minimized state of the X server until the window
+                // manager has shown it again, and Form1_SizeChanged would hide it: unhooked meanwhile)
+                this.SizeChanged -= new System.EventHandler(this.Form1_SizeChanged);
                 this.Show();
             
                 // Raise the main application the the top of the stack
@@ -890,8 +900,14 @@ namespace IDP1000
                 WindowState = FormWindowState.Normal;
 
                 // Lets the show, activate and resize messages be processed before the handler
-                // returns.
+                // returns (under Mono, until the window manager has shown the window, at most 2 s).
                 Application.DoEvents();
+                for (int i = 0; (i < 100) && (WindowState == FormWindowState.Minimized); i++)
+                {
+                    Module1.Sleep(20);
+                    Application.DoEvents();
+                }
+                this.SizeChanged += new System.EventHandler(this.Form1_SizeChanged);
             }
         }
 
@@ -905,7 +921,9 @@ namespace IDP1000
             // back, through notifyIcon1_Click.
             if (WindowState == FormWindowState.Minimized)
             {
-                this.ShowInTaskbar = false;
+                // (Mono: see Form1_Load)
+                if (Environment.OSVersion.Platform != PlatformID.Unix)
+                    this.ShowInTaskbar = false;
                 notifyIcon1.Visible = true;
                 this.Hide();
                 
@@ -914,7 +932,10 @@ namespace IDP1000
 
         private void Form1_Shown(object sender, EventArgs e)
         {
-
+            // Under Mono the window of a minimized start goes to the tray once it is shown (see
+            // Form1_Load), by way of the window manager and Form1_SizeChanged.
+            if ((mStartMinimized == true) && (Environment.OSVersion.Platform == PlatformID.Unix))
+                BeginInvoke(new MethodInvoker(() => WindowState = FormWindowState.Minimized));
         }
 	}
 }

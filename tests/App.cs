@@ -160,6 +160,49 @@ namespace IDP1000.Tests
             return message;
         }
 
+        /// <summary>Minimizes the window to the tray, then clicks the tray icon.</summary>
+        public void ToTheTrayAndBack()
+        {
+            // as the user does it, through the window manager
+            Xdotool("search --onlyvisible --name \"ZENDANEX IDP1000 Series Toolbox\" windowminimize");
+            Until(f => !f.Visible);
+            Wait(() => Mapped().Length == 0 ? "" : null);
+            // a user's click comes after the window manager is done
+            Thread.Sleep(1000);
+            ClickTrayIcon();
+        }
+
+        public void ClickTrayIcon()
+        {
+            Do(f =>
+            {
+                NotifyIcon tray = Field<NotifyIcon>(f, "notifyIcon1");
+                tray.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tray, new object[] { EventArgs.Empty });
+            });
+            Until(f => f.Visible && f.WindowState == FormWindowState.Normal);
+            Wait(() => Mapped().Length == 1 ? "" : null);
+        }
+
+        /// <summary>The toolbox's windows that the X server has mapped (Form.Visible can differ under Mono).</summary>
+        public static string[] Mapped()
+        {
+            return Xdotool("search --onlyvisible --name \"ZENDANEX IDP1000 Series Toolbox\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
+        private static string Xdotool(string arguments)
+        {
+            var xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true });
+            string output = xdotool.StandardOutput.ReadToEnd();
+            xdotool.WaitForExit();
+            return output;
+        }
+
+        /// <summary>The main tab pages that are showing.</summary>
+        public string[] VisiblePages()
+        {
+            return Get(f => Find<TabControl>(f, "MainTabControl").TabPages.Cast<TabPage>().Where(p => p.Visible).Select(p => p.Name).ToArray());
+        }
+
         public string SettingsFile(string name)
         {
             return Path.Combine(Folder, "IDP1000Ref", name);

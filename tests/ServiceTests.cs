@@ -32,6 +32,13 @@ namespace IDP1000.Tests
             app.Until(f => App.Find<TabControl>(f, "MainTabControl").SelectedTab.Name == "StatusTabPage");
         }
 
+        // A failed login ends on the Status tab with its own page showing
+        private static void OnTheStatusPage(App app)
+        {
+            app.Until(f => App.Find<TabControl>(f, "MainTabControl").SelectedTab.Name == "StatusTabPage");
+            Assert.Equal(new[] { "StatusTabPage" }, app.VisiblePages());
+        }
+
         [Fact]
         public void AdvancedTabAsksForTheServicePassword()
         {
@@ -39,15 +46,20 @@ namespace IDP1000.Tests
             using (App app = App.Start())
             {
                 NetworkTests.WaitConnected(app);
+                app.Tab("StatusTabPage");
                 Login(app, "wrong");
                 Assert.Equal("Wrong password.", app.Answer());
-                app.Until(f => App.Find<TabControl>(f, "MainTabControl").SelectedTab.Name == "StatusTabPage");
+                OnTheStatusPage(app);
+                app.Tab("ServiceTabPage");
                 Login(app, "");
                 Assert.Equal("No password entered.", app.Answer());
-                app.Until(f => App.Find<TabControl>(f, "MainTabControl").SelectedTab.Name == "StatusTabPage");
+                OnTheStatusPage(app);
+                app.ToTheTrayAndBack();
+                OnTheStatusPage(app);
 
                 Login(app, Password);
                 LoggedIn(app);
+                Assert.Equal(new[] { "AdvancedTabPage" }, app.VisiblePages());
                 Logout(app);
                 Login(app, "wrong");
                 Assert.Equal("Wrong password.", app.Answer());

@@ -9,36 +9,51 @@ namespace IDP1000.Tests
 {
     public class StartTests
     {
+        /// <summary>A settings folder with two preset network printers and one application.</summary>
+        private static string FolderWithLists()
+        {
+            string folder = App.NewFolder();
+            File.WriteAllLines(Path.Combine(folder, "IDP1000Ref", "printer.lst"), new[] { "192.0.2.2 Packing line", "idp-printer Shipping desk" });
+            File.WriteAllLines(Path.Combine(folder, "IDP1000Ref", "AppList.txt"), new[] { "Etiketten" });
+            return folder;
+        }
+
+        private static void ListsAreLoadedOnce(App app)
+        {
+            Assert.Equal(new[] { "Packing line", "Shipping desk" }, app.Items("PreConfiguredPrintersDropDown"));
+            Assert.Equal(new[] { "Alignment/Druckkopfausrichtung", "Laserjet", "Etiketten" }, app.Items("AppListComboBox"));
+        }
+
         [Fact]
         public void MainWindowShowsStatusStripAndEightTabsAndHidesToTheTray()
         {
             Printer.Send("reset");
-            using (App app = App.Start())
+            using (App app = App.Start(FolderWithLists()))
             {
                 string[] tabs = app.Get(f => App.Find<TabControl>(f, "MainTabControl").TabPages.Cast<TabPage>().Select(t => t.Text).ToArray());
                 Assert.Equal(new[] { "Printer", "Margin", "Status", "Printer ID", "Service", "About", "Contact", "Advanced" }, tabs);
                 app.Until(f => App.Find<Label>(f, "PrinterMSLabel").Text == "IDLE");
                 Assert.Equal("ZENDANEXIDP1002", app.Text("PrinterNameLabel"));
 
-                app.Do(f => f.WindowState = FormWindowState.Minimized);
-                app.Until(f => !f.Visible && !f.ShowInTaskbar);
-                // a click on the tray icon
-                app.Do(f =>
-                {
-                    NotifyIcon tray = App.Field<NotifyIcon>(f, "notifyIcon1");
-                    tray.GetType().GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tray, new object[] { EventArgs.Empty });
-                });
-                app.Until(f => f.Visible && f.WindowState == FormWindowState.Normal);
+                app.ToTheTrayAndBack();
+                ListsAreLoadedOnce(app);
+                app.ToTheTrayAndBack();
+                ListsAreLoadedOnce(app);
             }
         }
 
         [Fact]
         public void MinimizedStartShowsOnlyTheTrayIcon()
         {
-            using (App app = App.Start(null, "/minimized"))
+            Printer.Send("reset");
+            using (App app = App.Start(FolderWithLists(), "/minimized"))
             {
-                app.Until(f => !f.Visible && !f.ShowInTaskbar);
-                Assert.True(app.Get(f => App.Field<NotifyIcon>(f, "notifyIcon1").Visible));
+                app.Until(f => App.Find<Label>(f, "PrinterMSLabel").Text == "IDLE");
+                System.Threading.Thread.Sleep(2000);
+                Assert.Empty(App.Mapped());
+                Assert.True(app.Get(f => !f.Visible && App.Field<NotifyIcon>(f, "notifyIcon1").Visible));
+                app.ClickTrayIcon();
+                ListsAreLoadedOnce(app);
             }
         }
 
