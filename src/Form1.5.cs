@@ -242,9 +242,9 @@ namespace IDP1000
             // then starts hidden, with no taskbar entry and only the tray icon showing.
             if (mStartMinimized == true)
             {    
-                // (under Mono a change of ShowInTaskbar makes a new window and raises Load again,
-                // a hidden window has no taskbar entry there anyway, and the window is shown after
-                // Load whatever is set here: it is minimized once shown, in Form1_Shown)
+                // (not under Mono: there a change of ShowInTaskbar makes a new window and raises
+                // Load again, and the window is shown after Load whatever is set here; Form1_Shown
+                // minimizes it, Form1_SizeChanged hides it, and the window manager may list it)
                 if (Environment.OSVersion.Platform != PlatformID.Unix)
                 {
                     this.ShowInTaskbar = false;
