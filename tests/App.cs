@@ -155,8 +155,19 @@ namespace IDP1000.Tests
             string message = (string)box.Invoke((Func<string>)(() =>
                 (string)box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .First(fi => fi.FieldType == typeof(string) && fi.Name.Contains("text")).GetValue(box)));
-            box.Invoke((Action)box.Close);
-            Wait(() => box.Visible ? null : "");
+            // closed again while it shows: a close that comes while the box is still opening is lost
+            Wait(() =>
+            {
+                try
+                {
+                    if (box.Visible)
+                        box.Invoke((Action)box.Close);
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                return box.Visible ? null : "";
+            });
             return message;
         }
 
