@@ -175,7 +175,7 @@ namespace IDP1000.Tests
         public void ToTheTrayAndBack()
         {
             // as the user does it, through the window manager
-            Xdotool("search --onlyvisible --name \"ZENDANEX IDP1000 Series Toolbox\" windowminimize");
+            Xdotool(MappedWindowsQuery + " windowminimize");
             Until(f => !f.Visible);
             Wait(() => Mapped().Length == 0 ? "" : null);
             // a user's click comes after the window manager is done
@@ -194,10 +194,12 @@ namespace IDP1000.Tests
             Wait(() => Mapped().Length == 1 ? "" : null);
         }
 
+        private const string MappedWindowsQuery = "search --onlyvisible --name \"ZENDANEX IDP1000 Series Toolbox\"";
+
         /// <summary>The toolbox's windows that the X server has mapped (Form.Visible can differ under Mono).</summary>
         public static string[] Mapped()
         {
-            return Xdotool("search --onlyvisible --name \"ZENDANEX IDP1000 Series Toolbox\"").Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            return Xdotool(MappedWindowsQuery).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         private static string Xdotool(string arguments)
