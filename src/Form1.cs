@@ -411,6 +411,9 @@ namespace IDP1000
             // components is null when the designer added nothing that needs disposing.
             if (disposing && components != null)
             {
+                // The tray icon is hidden first: under Mono one still shown as the program ends
+                // makes the process crash or hang as it exits.
+                notifyIcon1.Visible = false;
                 components.Dispose();
             }
             // The base call runs on both paths so the window handle and the controls are always

@@ -202,7 +202,7 @@ namespace IDP1000.Tests
             return Xdotool(MappedWindowsQuery).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
-        private static string Xdotool(string arguments)
+        public static string Xdotool(string arguments)
         {
             var xdotool = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdotool", arguments) { UseShellExecute = false, RedirectStandardOutput = true });
             string output = xdotool.StandardOutput.ReadToEnd();

@@ -58,6 +58,39 @@ namespace IDP1000.Tests
         }
 
         [Fact]
+        public void ClosingTheWindowEndsTheProgram()
+        {
+            // its own process, as the README starts it, closed through the window manager
+            var start = new System.Diagnostics.ProcessStartInfo("mono", "\"" + App.ExePath + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardError = true,
+                WorkingDirectory = App.NewFolder(),
+            };
+            // a window that an earlier test's program left mapped in this process is not the one
+            string[] before = App.Mapped();
+            using (var program = System.Diagnostics.Process.Start(start))
+            {
+                bool ended = false;
+                try
+                {
+                    string window = App.Wait(() => App.Mapped().Except(before).FirstOrDefault(), 30);
+                    System.Threading.Thread.Sleep(2000);
+                    App.Xdotool("windowactivate --sync " + window + " key alt+F4");
+                    ended = program.WaitForExit(5000);
+                }
+                finally
+                {
+                    if (!program.HasExited)
+                        program.Kill();
+                }
+                Assert.True(ended, "the program did not end");
+                Assert.DoesNotContain("Unhandled Exception", program.StandardError.ReadToEnd());
+                Assert.Equal(0, program.ExitCode);
+            }
+        }
+
+        [Fact]
         public void LanguageButtonsSwitchTheCaptions()
         {
             using (App app = App.Start())
