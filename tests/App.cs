@@ -249,7 +249,7 @@ namespace IDP1000.Tests
             foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToArray())
                 dialog.Invoke((Action)dialog.Close);
             if (Form.IsHandleCreated)
-                Form.Invoke((Action)(() => { Field<NotifyIcon>(Form, "notifyIcon1").Visible = false; Form.Close(); Form.Dispose(); }));
+                Form.Invoke((Action)(() => { Form.Close(); Form.Dispose(); }));
             thread.Join(10000);
         }
     }
