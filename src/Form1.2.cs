@@ -60,7 +60,7 @@ namespace IDP1000
                     // The adapter string has the form "address > mask", so the local address is
                     // the text before '>'.
                     result = IP_Adress.IndexOf(">");
-                    tmp_pIP_Adress = IP_Adress.Substring(0, result);
+                    tmp_pIP_Adress = IP_Adress.Substring(0, result).Trim();
                 }
                 else
                     SystemIPLabel.Text += (LangRes[Module1.SelectedLanguage].GetString("String_NoActiveAdapter"));
@@ -123,8 +123,8 @@ namespace IDP1000
                                 ipep = (IPEndPoint)refEp;
                                 strResult[SrvLocReplyCounter] = UTF8.GetString(ReceiveBuffer);
                                 // The caller's array needs one slot per reply, duplicates
-                                // included, because nothing here limits the count or removes
-                                // repeats.
+                                // included, because nothing here removes repeats. The loop stops
+                                // once strResult is full.
                                 str_SrvlocReplyIPArray[SrvLocReplyCounter] = ipep.Address.ToString();
                                 SrvLocReplyCounter++;
                             }
@@ -150,7 +150,7 @@ namespace IDP1000
                                 MessageBox.Show("Error = " + Module1.GetLastError() + " Exception = " + se.Message);
                         }
 
-                    } while (received > 0);
+                    } while ((received > 0) && (SrvLocReplyCounter < strResult.Length));
                 }
             }
             catch (Exception exc)
@@ -162,9 +162,9 @@ namespace IDP1000
             {
                 if (sender != null)
                 {
-                    sender.Shutdown(SocketShutdown.Both);
                     if (sender.Connected)
-                        sender.Close();
+                        sender.Shutdown(SocketShutdown.Both);
+                    sender.Close();
                 }
             }
 

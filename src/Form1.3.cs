@@ -587,10 +587,10 @@ namespace IDP1000
                             }
                             else
                             {
-                                // Every line that contains the selected name anywhere in it is
-                                // replaced with the new margins. All other lines are copied
-                                // unchanged.
-                                if (settingLine.IndexOf(settingLine2) == -1)
+                                // The line whose key (the text before the first colon) is the
+                                // selected name is replaced with the new margins. All other lines
+                                // are copied unchanged.
+                                if (!string.Equals(settingLine.Split(':')[0], settingLine2))
                                 {
                                     appsData[appsFilePos] = settingLine;
                                     appsFilePos = appsFilePos + 1; 

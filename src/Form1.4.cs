@@ -192,8 +192,8 @@ namespace IDP1000
                             // Falls die Zeile nicht leer ist,...
                             if (!string.IsNullOrEmpty(inputFileLine))
                             {
-                                //...pruefe, ob die in string_DeleteEntry gespeicherte Zeile in der aktuell gelesenen Zeile enthalten ist...
-                                if (inputFileLine.IndexOf(string_DeleteEntry) == -1)
+                                //...pruefe, ob der Name vor dem ersten Doppelpunkt der aktuell gelesenen Zeile der in string_DeleteEntry gespeicherte ist...
+                                if (!string.Equals(inputFileLine.Split(':')[0], string_DeleteEntry))
                                 {
                                     MarginArray[i] = inputFileLine;
 

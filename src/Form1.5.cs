@@ -47,7 +47,7 @@ namespace IDP1000
         {
             byte*   tmpRespBuffer; 
             int     RetSize = 0;
-            bool    bRes = true;
+            bool    bRes = false;
 
             // RespString is emptied up front, so any path that reads nothing leaves the caller
             // with an empty string.
@@ -162,7 +162,7 @@ namespace IDP1000
                 // not they are selected. All other tabs use the colour scheme when selected.
                 if ((e.Index != 1) && (e.Index != 3) && (e.Index != 4) && (e.Index != 7) && (e.Index != 8))
                 {
-                    if ((e.State == DrawItemState.Selected)) 
+                    if ((e.State & DrawItemState.Selected) != 0) 
                     {
                         // ColorScheme and ColorScheme2 are parsed as hexadecimal. A value that is
                         // not valid hex throws FormatException during painting.
@@ -170,6 +170,7 @@ namespace IDP1000
                         SolidBrush BackBrush= new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme2, 16)));
                         Rectangle BackRect = e.Bounds;
                         g.FillRectangle(BackBrush, BackRect);
+                        BackBrush.Dispose();
                     }        
                     else
                     {
@@ -183,16 +184,18 @@ namespace IDP1000
                     SolidBrush BackBrush= new SolidBrush (Color.FromArgb(Convert.ToInt32("bcbcbc", 16)));
                     Rectangle BackRect = e.Bounds;
                     g.FillRectangle(BackBrush, BackRect);
+                    BackBrush.Dispose();
                 }
             }
             else
             {
-                if ((e.State == DrawItemState.Selected)) 
+                if ((e.State & DrawItemState.Selected) != 0) 
                 {
                     TextBrush = new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme, 16)));
                     SolidBrush BackBrush= new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme2, 16)));
                     Rectangle BackRect = e.Bounds;
                     g.FillRectangle(BackBrush, BackRect);
+                    BackBrush.Dispose();
                 }        
                 else
                 {
@@ -210,7 +213,10 @@ namespace IDP1000
             
             RectangleF RectF = (RectangleF)TabBounds;
            
-            g.DrawString(TabPg.Text, TabFont, TextBrush, RectF, new StringFormat(sf));
+            g.DrawString(TabPg.Text, TabFont, TextBrush, RectF, sf);
+            TextBrush.Dispose();
+            TabFont.Dispose();
+            sf.Dispose();
         }
     /* Function WndProc */
         protected override void WndProc(ref Message m)

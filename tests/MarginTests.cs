@@ -87,6 +87,8 @@ namespace IDP1000.Tests
             Printer.Send("reset");
             string folder = App.NewFolder();
             File.WriteAllLines(Path.Combine(folder, "IDP1000Ref", "AppList.txt"), new[] { "Etiketten", "Versand" });
+            // an application whose name starts with the other's
+            File.WriteAllLines(Path.Combine(folder, "IDP1000Ref", "ZENDANEXIDP1002_ZX2026001.txt"), new[] { "Etiketten A4:30,10" });
             using (App app = App.Start(folder))
             {
                 NetworkTests.WaitConnected(app);
@@ -96,7 +98,7 @@ namespace IDP1000.Tests
                 SetValue(app, "LeftMarginUpDown", 2.4m);
                 SetValue(app, "TopMarginUpDown", 1.2m);
                 app.Click("AppListSaveButton");
-                Assert.Equal(new[] { "Etiketten:24,12" }, File.ReadAllLines(app.SettingsFile("ZENDANEXIDP1002_ZX2026001.txt")));
+                Assert.Equal(new[] { "Etiketten A4:30,10", "Etiketten:24,12" }, File.ReadAllLines(app.SettingsFile("ZENDANEXIDP1002_ZX2026001.txt")));
 
                 SetValue(app, "LeftMarginUpDown", 0m);
                 app.Tab("ReadTabPage");
@@ -114,6 +116,13 @@ namespace IDP1000.Tests
                 app.Select("AppListComboBox", "Versand");
                 app.Click("MarginReadButton");
                 Assert.Equal("No margin entry for this application.", app.Answer());
+
+                // deleting the application deletes its margins alone
+                app.Tab("ListTabPage");
+                app.Check("ApplistEditCheckBox");
+                app.Select("AppListEditComboBox", "Etiketten");
+                app.Click("AppListDeleteButton");
+                Assert.Equal(new[] { "Etiketten A4:30,10" }, File.ReadAllLines(app.SettingsFile("ZENDANEXIDP1002_ZX2026001.txt")));
             }
         }
 

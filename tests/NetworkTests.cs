@@ -115,6 +115,8 @@ namespace IDP1000.Tests
                 Printer.Send("state=0");
                 Printer.Send("online=0");
                 app.Until(f => App.Find<Label>(f, "PrinterNameLabel").Text == "printer not found" && !App.Find<TabPage>(f, "MarginTabPage").Enabled);
+                // a response asked of a printer that is not there is no success
+                Assert.False(app.Get(f => (bool)f.GetType().GetMethod("Printer_GetResponse").Invoke(f, new object[] { "", 128, null })));
                 Printer.Send("online=1");
                 WaitConnected(app);
             }
