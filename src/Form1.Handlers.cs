@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
+using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.Net.Configuration;
 
@@ -55,7 +56,7 @@ namespace IDP1000
 
             // The size is ExpectedSize + 4, so the zero written at tmpRespBuffer[RetSize] stays in
             // range when a read returns all ExpectedSize bytes.
-            tmpRespBuffer =(byte*)Module1.ud((uint)(ExpectedSize + 4));
+            tmpRespBuffer =(byte*)Marshal.AllocHGlobal(ExpectedSize + 4);
 
             if ((App_RefreshPrinterPort() == true) && (Printer_DetectSupportedPrinter() == true))
             {
@@ -91,9 +92,9 @@ namespace IDP1000
                 else bRes = false;
             }
 
-            // The buffer is passed to Module1.ub on every path, including when the port check
+            // The buffer is freed on every path, including when the port check
             // fails.
-            if (tmpRespBuffer != null) Module1.ub(tmpRespBuffer);
+            if (tmpRespBuffer != null) Marshal.FreeHGlobal((IntPtr)tmpRespBuffer);
 
             return (bRes);
         }

@@ -35,16 +35,5 @@ namespace IDP1000
         {
             return Marshal.GetLastWin32Error();
         }
-
-        // Allocates and frees the unmanaged response buffer of Printer_GetResponse.
-        public static unsafe void* ud(uint size)
-        {
-            return (void*)Marshal.AllocHGlobal((int)size);
-        }
-
-        public static unsafe void ub(void* buffer)
-        {
-            Marshal.FreeHGlobal((IntPtr)buffer);
-        }
     }
 }
