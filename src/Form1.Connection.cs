@@ -40,7 +40,7 @@ namespace IDP1000
             string IP_Mask = "";
             string IP_Adress = "";
             string tmp_pIP_Adress = "";
-            UInt32 dwTicketCount;
+            UInt32 dwTickCount;
             int ByteBufferSize;
             UTF8Encoding UTF8 = new UTF8Encoding();
             Byte[] ReceiveBuffer = new Byte[8192];
@@ -108,7 +108,7 @@ namespace IDP1000
 
                     //listen for printer's respond
                     SrvLocReplyCounter = 0;
-                    dwTicketCount = Module1.GetTickCount();
+                    dwTickCount = Module1.GetTickCount();
                     do
                     {
                         try
@@ -140,7 +140,7 @@ namespace IDP1000
                                 // The 5000 ms window counts from just before the loop and is only
                                 // checked while nothing arrives. A steady stream of replies keeps
                                 // the loop running past it.
-                                if ((Module1.GetTickCount() - dwTicketCount) > 5000)
+                                if ((Module1.GetTickCount() - dwTickCount) > 5000)
                                     break;
                                 // Forces the loop condition true so listening continues after an
                                 // empty poll.
@@ -179,10 +179,10 @@ namespace IDP1000
             int i;
             // Sized to match the 8092 reply cap in the discovery routine, so the deduplicated list
             // always fits.
-            string[] strSrvlocReplyIP = new string[8092];
-            int SRVLOCReplyCount;
+            string[] strPrinterReplyIP = new string[8092];
+            int PrinterReplyCount;
             Cursor CursorState;
-            string PrinterName = null;
+            string PrinterSerialNum = null;
 
             //init
             EthSelectComboBox.Items.Clear();
@@ -207,26 +207,26 @@ namespace IDP1000
                 if (BroadcastRadioButton.Checked == true)
                 {
                     MessageBox.Show("SNMP printer discovery: Port 161 (UDP/IP), Broadcast address: 255.255.255.255");
-                    SRVLOCReplyCount = Eth_SNMPDiscoverPrinterBroadcast(strSrvlocReplyIP, 2);
+                    PrinterReplyCount = Eth_SNMPDiscoverPrinterBroadcast(strPrinterReplyIP, 2);
                 }
                 else if (MulticastRadioButton.Checked == true)
                 {
                     MessageBox.Show("SNMP printer discovery: Port 161 (UDP/IP), Multicast address: 224.0.1.60");
-                    SRVLOCReplyCount = Eth_SNMPDiscoverPrinterBroadcast(strSrvlocReplyIP, 1);
+                    PrinterReplyCount = Eth_SNMPDiscoverPrinterBroadcast(strPrinterReplyIP, 1);
                 }
                 else
                 {
                     MessageBox.Show("SNMP printer discovery: Port 161 (UDP/IP), Multicast address: 224.0.1.60");
-                    SRVLOCReplyCount = Eth_SNMPDiscoverPrinterBroadcast(strSrvlocReplyIP, 1);
+                    PrinterReplyCount = Eth_SNMPDiscoverPrinterBroadcast(strPrinterReplyIP, 1);
                 }
 
-                if (SRVLOCReplyCount > 0)
+                if (PrinterReplyCount > 0)
                 {
-                    for (i = 0; i < SRVLOCReplyCount; i++)
+                    for (i = 0; i < PrinterReplyCount; i++)
                     {
                         //check again for supported printer and get printer name
-                        if (Printer_EthReadPrinterNameAndCheckForIDP1000(strSrvlocReplyIP[i], ref PrinterName) == true)
-                            EthSelectComboBox.Items.Add(PrinterName + " > " + strSrvlocReplyIP[i]);
+                        if (Printer_EthReadPrinterNameAndCheckForIDP1000(strPrinterReplyIP[i], ref PrinterSerialNum) == true)
+                            EthSelectComboBox.Items.Add(PrinterSerialNum + " > " + strPrinterReplyIP[i]);
                     }
                 }
 
@@ -255,7 +255,7 @@ namespace IDP1000
             }
         }
 
-        public int Eth_SNMPDiscoverPrinterBroadcast(string[] str_SrvlocReplyIPArray, int enum_AddressType)
+        public int Eth_SNMPDiscoverPrinterBroadcast(string[] str_PrinterReplyIPArray, int enum_AddressType)
         {
             IPEndPoint ipLocal = null;
             IPEndPoint epSender = null;
@@ -286,7 +286,7 @@ namespace IDP1000
             string tmp_IP_Mask = ip_Address;
             int result;
             string IP_Adress = "";
-            UInt32 dwTicketCount;
+            UInt32 dwTickCount;
             int ByteBufferSize;
             bool OldEntry = false;
             int IP_PrintersFoundCounter = 0;
@@ -362,7 +362,7 @@ namespace IDP1000
                         ip_AddressCount = 0;
 
                         //listen for printer's respond
-                        dwTicketCount = Module1.GetTickCount();
+                        dwTickCount = Module1.GetTickCount();
                         do
                         {
                             try
@@ -391,7 +391,7 @@ namespace IDP1000
                                 if ((se is SocketException) && (((SocketException)se).ErrorCode == Module1.WSAEWOULDBLOCK))
                                 {
                                     Module1.Sleep(200);
-                                    if ((Module1.GetTickCount() - dwTicketCount) > 5000)
+                                    if ((Module1.GetTickCount() - dwTickCount) > 5000)
                                         break;
                                     received = 1;
                                 }
@@ -405,7 +405,7 @@ namespace IDP1000
                         {
                             IP_PrintersFoundCounter = 0;
                             // Collapses replies to unique sender addresses, ignoring the source
-                            // port. So str_SrvlocReplyIPArray[0..IP_PrintersFoundCounter) holds
+                            // port. So str_PrinterReplyIPArray[0..IP_PrintersFoundCounter) holds
                             // each address once, in order of first reply.
                             for (s = 0; s < ip_AddressCount; s++)
                             {
@@ -417,7 +417,7 @@ namespace IDP1000
                                     // Compares only against entries already written by this pass.
                                     // Stale content further along the caller's array is never
                                     // read.
-                                    if ((string.Equals(ipa_senderResult[s].Address.ToString(), str_SrvlocReplyIPArray[s1])))
+                                    if ((string.Equals(ipa_senderResult[s].Address.ToString(), str_PrinterReplyIPArray[s1])))
                                     {
                                         OldEntry = true;
                                         break;
@@ -426,7 +426,7 @@ namespace IDP1000
 
                                 if (OldEntry == false)
                                 {
-                                    str_SrvlocReplyIPArray[IP_PrintersFoundCounter] = ipa_senderResult[s].Address.ToString();
+                                    str_PrinterReplyIPArray[IP_PrintersFoundCounter] = ipa_senderResult[s].Address.ToString();
                                     IP_PrintersFoundCounter++;
                                 }
                             }

@@ -461,7 +461,7 @@ namespace IDP1000
         public void App_ManualPrinterIPConnect()
         {
             const bool true_Const = true;
-            String PrinterName = null;
+            String PrinterSerialNum = null;
         
             ManuallySelectedPrinterIP = manualIpTextBox.Text;
 
@@ -472,12 +472,12 @@ namespace IDP1000
             if (!string.IsNullOrEmpty(ManuallySelectedPrinterIP))
             {
                 // The ref argument receives the serial number, so the list entry reads "<serial> >
-                // <ip>". This local hides the PrinterName field.
-                if (Printer_EthReadPrinterNameAndCheckForIDP1000(ManuallySelectedPrinterIP, ref PrinterName) == true_Const)
+                // <ip>".
+                if (Printer_EthReadPrinterNameAndCheckForIDP1000(ManuallySelectedPrinterIP, ref PrinterSerialNum) == true_Const)
                 {
                     EthSelectFromListLabel.Visible = true;
                     EthSelectComboBox.Items.Clear();
-                    EthSelectComboBox.Items.Add(PrinterName + " > " + ManuallySelectedPrinterIP);
+                    EthSelectComboBox.Items.Add(PrinterSerialNum + " > " + ManuallySelectedPrinterIP);
                     // The list is rebuilt with exactly one entry, so index 0 is always the entry
                     // just added.
                     EthSelectComboBox.SelectedIndex = 0;
@@ -820,8 +820,8 @@ namespace IDP1000
                 makeIndex = makeIndex + 4;
 
                 PrinterMakeStr = PrinterDevIDStr.Substring(makeIndex);
-                int StatusIndex = PrinterMakeStr.IndexOf(";", 0);
-                PrinterMakeStr = PrinterMakeStr.Substring(0, StatusIndex);
+                int MakeEndIndex = PrinterMakeStr.IndexOf(";", 0);
+                PrinterMakeStr = PrinterMakeStr.Substring(0, MakeEndIndex);
                 PrinterMfgStr = String.Copy(PrinterMakeStr);
 
                 int modelIndex = PrinterDevIDStr.IndexOf("MDL:", 0);
@@ -843,16 +843,16 @@ namespace IDP1000
                 int descriptionEndIndex = PrinterDescriptionStr.IndexOf(";", 0);
                 PrinterDesStr = PrinterDesStr.Substring(0, descriptionEndIndex);
 
-                int devIDIndex = PrinterDevIDStr.IndexOf("SN:", 0);
+                int serialNumIndex = PrinterDevIDStr.IndexOf("SN:", 0);
                 // "SN:" is three characters, so the offset is 3 rather than the 4 used for the
                 // other tags.
-                devIDIndex = devIDIndex + 3;
+                serialNumIndex = serialNumIndex + 3;
 
-                string DevIDStr = PrinterDevIDStr.Substring(devIDIndex);
+                string SerialNumStr = PrinterDevIDStr.Substring(serialNumIndex);
 
-                PrinterSerialNumStr = DevIDStr;
+                PrinterSerialNumStr = SerialNumStr;
 
-                int SerialNumEndIndex = DevIDStr.IndexOf(";", 0);
+                int SerialNumEndIndex = SerialNumStr.IndexOf(";", 0);
                 PrinterSerialNumStr = PrinterSerialNumStr.Substring(0, SerialNumEndIndex);
 
                 return_Value = true;
@@ -1086,14 +1086,14 @@ namespace IDP1000
         {
             int tempIndex;
             string TempDevIDStr = null;
-            string TempMFGStr, PenMpnMakeStr, TempDescriptionStr;
+            string TempMFGStr, TempNameStr, TempDescriptionStr;
             string TempModelStr, PenMpnProdStr;
-            String PenMpnSerialNumStr;
+            String TempSerialNumStr;
             bool return_Value = false;
 
-            // All parts start empty, so a missing tag leaves PenMpnMakeStr empty and the model
+            // All parts start empty, so a missing tag leaves TempNameStr empty and the model
             // check below fails.
-            PenMpnSerialNumStr = PenMpnMakeStr = PenMpnProdStr = TempMFGStr = TempModelStr = TempDescriptionStr = "";
+            TempSerialNumStr = TempNameStr = PenMpnProdStr = TempMFGStr = TempModelStr = TempDescriptionStr = "";
 
             // The device ID is fetched over SNMP from the given address and kept local.
             // PrinterDevIDStr is not changed.
@@ -1116,27 +1116,27 @@ namespace IDP1000
                         int modelEndIndex = TempModelStr.IndexOf(";", 0);
                         TempModelStr = TempModelStr.Substring(0, modelEndIndex);
 
-                        PenMpnMakeStr = TempMFGStr + TempModelStr;
+                        TempNameStr = TempMFGStr + TempModelStr;
 
                         tempIndex = TempDevIDStr.IndexOf("SN:", 0);
                         // A missing "SN:" tag still allows success, with an empty serial number
                         // returned.
                         if (tempIndex != -1)
                         {
-                            PenMpnSerialNumStr = TempDevIDStr.Substring(tempIndex + 3);
-                            int serialEndIndex = PenMpnSerialNumStr.IndexOf(";", 0);
-                            PenMpnSerialNumStr = PenMpnSerialNumStr.Substring(0, serialEndIndex);
+                            TempSerialNumStr = TempDevIDStr.Substring(tempIndex + 3);
+                            int serialEndIndex = TempSerialNumStr.IndexOf(";", 0);
+                            TempSerialNumStr = TempSerialNumStr.Substring(0, serialEndIndex);
                         }
                     }
                 }
 
-                if ((string.Equals(PenMpnMakeStr, "ZENDANEXIDP1001"))
-                    || (string.Equals(PenMpnMakeStr, "ZENDANEXIDP1002"))
-                    || (string.Equals(PenMpnMakeStr, "ZENDANEXIDP1003"))
-                    || (string.Equals(PenMpnMakeStr, "ZENDANEXIDP1004")))
+                if ((string.Equals(TempNameStr, "ZENDANEXIDP1001"))
+                    || (string.Equals(TempNameStr, "ZENDANEXIDP1002"))
+                    || (string.Equals(TempNameStr, "ZENDANEXIDP1003"))
+                    || (string.Equals(TempNameStr, "ZENDANEXIDP1004")))
                 {
                     // The ref parameter receives the serial number, not the model name.
-                    str_PrinterSerialNumParam = String.Copy(PenMpnSerialNumStr);
+                    str_PrinterSerialNumParam = String.Copy(TempSerialNumStr);
                     return_Value = true;
                 }
             }

@@ -426,15 +426,15 @@ namespace IDP1000
                 else
                 {
                     // Form default margins file name
-                    string int_FileAddress = settingsPath + PrinterName + "_" + PrinterSerialNumStr
+                    string string_FileName = settingsPath + PrinterName + "_" + PrinterSerialNumStr
                                                           + ".txt";
 
                     // The file name is built as settingsPath + model + "_" + serial + ".txt", the
                     // same name that App_SaveMarginsToFile writes.
-                    if (System.IO.File.Exists(int_FileAddress))
+                    if (System.IO.File.Exists(string_FileName))
                     {
                         // Load default margins from file
-                        settingsFileReader = new StreamReader(int_FileAddress);
+                        settingsFileReader = new StreamReader(string_FileName);
 
                         // The loop ends at the first line with the selected key, or at the first
                         // null or empty line. A blank line in the middle of the file therefore
