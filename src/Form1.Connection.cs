@@ -19,8 +19,6 @@ namespace IDP1000
             IPEndPoint epFromEp = null;
             EndPoint refEp = null;
             IPEndPoint ipep = null;
-            Exception se = null;
-            Exception ex = null;
             Socket sender = null;
 
             string str_BroadcastAddress = "224.0.1.60";
@@ -37,11 +35,9 @@ namespace IDP1000
             int ByteSize;
             int received = 0;
             int SrvLocReplyCounter = 0;
-            string IP_Mask = "";
             string IP_Adress = "";
             string tmp_pIP_Adress = "";
             UInt32 dwTickCount;
-            int ByteBufferSize;
             UTF8Encoding UTF8 = new UTF8Encoding();
             Byte[] ReceiveBuffer = new Byte[8192];
             string[] strResult = new string[255];
@@ -94,12 +90,12 @@ namespace IDP1000
                 ipa_sender = IPAddress.Parse(str_BroadcastAddress);
                 epSender = new IPEndPoint(ipa_sender, 427);
                 epFromEp = new IPEndPoint(IPAddress.Any, 0);
-                refEp = (EndPoint)epFromEp;
+                refEp = epFromEp;
 
                 //send Request Packet
-                ByteSize = sender.SendTo(IPPDiscoverBytes, ByteBufferSize = IPPDiscoverBytes.Length, SocketFlags.None, epSender);
+                ByteSize = sender.SendTo(IPPDiscoverBytes, IPPDiscoverBytes.Length, SocketFlags.None, epSender);
 
-                if (ByteSize == ByteBufferSize)
+                if (ByteSize == IPPDiscoverBytes.Length)
                 {
                     // Nonblocking from here on. ReceiveFrom throws at once when no datagram is
                     // waiting, and the catch below treats WSAEWOULDBLOCK as "keep waiting" rather
@@ -131,9 +127,8 @@ namespace IDP1000
                             else
                                 Module1.Sleep(300);
                         }
-                        catch (Exception exc)
+                        catch (Exception se)
                         {
-                            se = exc;
                             if (Module1.GetLastError() == Module1.WSAEWOULDBLOCK)
                             {
                                 Module1.Sleep(200);
@@ -153,9 +148,8 @@ namespace IDP1000
                     } while ((received > 0) && (SrvLocReplyCounter < strResult.Length));
                 }
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ex = exc;
                 MessageBox.Show(ex.Message, MessageBoxCaption);
             }
             finally
@@ -261,8 +255,6 @@ namespace IDP1000
             IPEndPoint epSender = null;
             IPEndPoint epFromEp = null;
             IPEndPoint[] ipa_senderResult = new IPEndPoint[8092];
-            Exception se = null;
-            Exception ex = null;
             Socket sender = null;
 
             string ip_Address = "255.255.255.255";
@@ -279,7 +271,7 @@ namespace IDP1000
             int received = 0;
             int ip_AddressCount;
             char[] seperator = new char[1];
-            string[] words = new string[4];
+            string[] words;
             // Both values start as the limited broadcast address. So if no address type matches,
             // the request goes to 255.255.255.255.
             string tmp_pIP_Address = ip_Address;
@@ -287,7 +279,6 @@ namespace IDP1000
             int result;
             string IP_Adress = "";
             UInt32 dwTickCount;
-            int ByteBufferSize;
             bool OldEntry = false;
             int IP_PrintersFoundCounter = 0;
             int s, s1;
@@ -347,15 +338,15 @@ namespace IDP1000
                     //Network printer detection via SNMP server query
                     epSender = new IPEndPoint(IPAddress.Parse(ip_Address), 161);
                     epFromEp = new IPEndPoint(IPAddress.Any, 0);
-                    Remote = (EndPoint)epFromEp;
+                    Remote = epFromEp;
 
                     //send Request Packet
                     ByteSize = sender.SendTo(SNMP_BroadcastData,
-                        ByteBufferSize = SNMP_BroadcastData.Length,
+                        SNMP_BroadcastData.Length,
                         SocketFlags.None, epSender);
 
                     //wait for printer's respond
-                    if (ByteSize == ByteBufferSize)
+                    if (ByteSize == SNMP_BroadcastData.Length)
                     {
 
                         sender.Blocking = false;
@@ -385,9 +376,8 @@ namespace IDP1000
                                 else
                                     Module1.Sleep(300);
                             }
-                            catch (Exception exc)
+                            catch (Exception se)
                             {
-                                se = exc;
                                 if ((se is SocketException) && (((SocketException)se).ErrorCode == Module1.WSAEWOULDBLOCK))
                                 {
                                     Module1.Sleep(200);
@@ -436,9 +426,8 @@ namespace IDP1000
                 else
                     SystemIPLabel.Text += (LangRes[Module1.SelectedLanguage].GetString("String_NoActiveAdapter"));
             }
-            catch (Exception exc)
+            catch (Exception ex)
             {
-                ex = exc;
                 MessageBox.Show(ex.Message, MessageBoxCaption);
             }
             finally
@@ -466,7 +455,6 @@ namespace IDP1000
             // returns true.
             bool Success = true;
             Socket sender = null;
-            IntPtr PtrBuff;
             Byte[] PTR_filebuffer;
 
             PTR_filebuffer = new Byte[DataByteSize];
@@ -478,15 +466,13 @@ namespace IDP1000
                     sender = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
                     IPAddress serverAddr = IPAddress.Parse(SNMPAgentIPAddressStr);
-                    sender.Connect(serverAddr, 9100);
+                    sender.Connect(serverAddr, PrinterDataPort);
 
                     if (sender.Connected == true)
                     {
-                        PtrBuff = (IntPtr)DataBuff;
-                        IntPtr buffer = (PtrBuff);
                         // The unmanaged data is copied into a managed array because Socket.Send
                         // takes a byte array.
-                        Marshal.Copy(PtrBuff, PTR_filebuffer, 0, DataByteSize);
+                        Marshal.Copy((IntPtr)DataBuff, PTR_filebuffer, 0, DataByteSize);
                         sender.SendTimeout = 200;
                         sender.Send(PTR_filebuffer);
                     }
@@ -607,12 +593,11 @@ namespace IDP1000
 
         public bool App_UpdateDevIDStatus()
         {
-            bool Success = true;
             bool blnStatus = false;	//failed
 
 
             // Device ID and status are read only after the USB port or network check succeeds.
-            if (App_RefreshPrinterPort() == Success)  //checks usb port / network connection
+            if (App_RefreshPrinterPort() == true)  //checks usb port / network connection
             {
                 GetDeviceID(ref PrinterDevIDStr);
 
@@ -621,7 +606,7 @@ namespace IDP1000
                     Printer_GetPrinterName(false);
 
                     //supported printer ?
-                    if (Printer_DetectSupportedPrinter() == Success)
+                    if (Printer_DetectSupportedPrinter() == true)
                     {
                         Printer_GetPrinterMS(false);
                         Printer_GetPrintheadStatus(false);
@@ -634,7 +619,6 @@ namespace IDP1000
 
         public void App_DevIDPollEventHandler()
         {
-            bool Success = true;
 
             Application.DoEvents();
             // The timer stays off while this handler runs, because DoEvents and the network calls
@@ -643,7 +627,7 @@ namespace IDP1000
 
             // The connection counts as usable only if the status update succeeded and the machine
             // state is 0. Any other state disables the menu buttons.
-            if ((App_UpdateDevIDStatus() == Success) && (Printer_MachineState == 0))
+            if ((App_UpdateDevIDStatus() == true) && (Printer_MachineState == PrinterStateIdle))
             {
                 App_ActivateMainMenuButtons(true);
                 // The tab control is redrawn only when the connected flag actually changes, not on
@@ -705,12 +689,11 @@ namespace IDP1000
 
         public int GetDeviceID(ref string DevIDBufferStr)
         {
-            bool Success = true;
             int Status = 0;
 
-            if (USBRadioButton.Checked == Success)
+            if (USBRadioButton.Checked == true)
                 Status = USB_GetDeviceID(ref DevIDBufferStr);
-            else if (EthRadioButton.Checked == Success)
+            else if (EthRadioButton.Checked == true)
                 Status = SNMP_GetDeviceID(ref DevIDBufferStr, SNMPAgentIPAddressStr);
 
             // A non-empty device ID must begin with "MFG:" within its first four characters.
@@ -724,12 +707,11 @@ namespace IDP1000
 
         public void App_MSBlinking()
         {
-            bool Success = true;
             // The timer is stopped while toggling, then restarted at 500 ms, so the label blinks
             // with a one-second period.
             MSBlinkTimer.Enabled = false;
 
-            if (PrinterMSLabel.Visible == Success)
+            if (PrinterMSLabel.Visible == true)
                 PrinterMSLabel.Visible = false;
             else
                 PrinterMSLabel.Visible = true;

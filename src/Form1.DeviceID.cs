@@ -460,7 +460,6 @@ namespace IDP1000
 
         public void App_ManualPrinterIPConnect()
         {
-            const bool true_Const = true;
             String PrinterSerialNum = null;
         
             ManuallySelectedPrinterIP = manualIpTextBox.Text;
@@ -473,7 +472,7 @@ namespace IDP1000
             {
                 // The ref argument receives the serial number, so the list entry reads "<serial> >
                 // <ip>".
-                if (Printer_EthReadPrinterNameAndCheckForIDP1000(ManuallySelectedPrinterIP, ref PrinterSerialNum) == true_Const)
+                if (Printer_EthReadPrinterNameAndCheckForIDP1000(ManuallySelectedPrinterIP, ref PrinterSerialNum) == true)
                 {
                     EthSelectFromListLabel.Visible = true;
                     EthSelectComboBox.Items.Clear();
@@ -496,8 +495,6 @@ namespace IDP1000
         // ***********************************************************************************************
         public int Printer_GetPrinterMS(bool ReadDevID)
         {
-            const bool true_Const = true;
-
             bool shouldNotify;
 
             bool PrinterMachineState_HasError;
@@ -507,7 +504,7 @@ namespace IDP1000
             int PrinterMachineState = 239;
 
             // display printer machine state
-            if (ReadDevID == true_Const)
+            if (ReadDevID == true)
             {
                 // When ReadDevID is false, this parses whatever PrinterDevIDStr the last caller
                 // left.
@@ -765,27 +762,19 @@ namespace IDP1000
                 }
 
                 //Let's raise attention to the user who is looking at this programm...
-                if (PrinterMachineState == 0) // Idle, no error state
+                if (PrinterMachineState == PrinterStateIdle) // Idle, no error state
                 {
-                    Color idlecolour;
-
                     MSBlinkTimer.Enabled = false;
 
-                    idlecolour = Color.White;
-
-                    PrinterMSLabel.ForeColor = idlecolour;
+                    PrinterMSLabel.ForeColor = Color.White;
 
                     PrinterMSLabel.Visible = true;
                 }
                 else
                 {
-                    Color bblabelcolor;
-
                     MSBlinkTimer.Enabled = true;
 
-                    bblabelcolor = Color.FromArgb(204, 204, 2); // yellow label colour
-
-                    PrinterMSLabel.ForeColor = bblabelcolor;
+                    PrinterMSLabel.ForeColor = Color.FromArgb(204, 204, 2); // yellow label colour
                 }
             }
 
@@ -800,14 +789,12 @@ namespace IDP1000
         // ***********************************************************************************************
         public bool Printer_GetPrinterName(bool ReadDevID)
         {
-            const bool true_Const = true;
-
             string PrinterMakeStr, PrinterProdStr, PrinterDescriptionStr;
 
             bool return_Value;
 
             // display printer model
-            if (ReadDevID == true_Const)
+            if (ReadDevID == true)
             {
                 GetDeviceID(ref PrinterDevIDStr);
             }
@@ -822,7 +809,7 @@ namespace IDP1000
                 PrinterMakeStr = PrinterDevIDStr.Substring(makeIndex);
                 int MakeEndIndex = PrinterMakeStr.IndexOf(";", 0);
                 PrinterMakeStr = PrinterMakeStr.Substring(0, MakeEndIndex);
-                PrinterMfgStr = String.Copy(PrinterMakeStr);
+                PrinterMfgStr = PrinterMakeStr;
 
                 int modelIndex = PrinterDevIDStr.IndexOf("MDL:", 0);
                 modelIndex = modelIndex + 4;
@@ -830,7 +817,7 @@ namespace IDP1000
                 PrinterProdStr = PrinterDevIDStr.Substring(modelIndex);
                 int ModelEndIndex = PrinterProdStr.IndexOf(";", 0);
                 PrinterProdStr = PrinterProdStr.Substring(0, ModelEndIndex);
-                PrinterModelStr = String.Copy(PrinterProdStr);
+                PrinterModelStr = PrinterProdStr;
 
                 PrinterName = PrinterMakeStr + PrinterProdStr;
 
@@ -914,14 +901,12 @@ namespace IDP1000
         // ***********************************************************************************************
         public bool Printer_GetPrintheadStatus(bool ReadDevID)
         {
-            const bool true_Const = true;
-
             string PrinterKY, PrinterMC, PrinterK, PrinterC, PrinterM, PrinterY; // create Strings where we will get our Data of the printhead and ink elements.
 
             bool return_Value;
 
             // display printer model
-            if (ReadDevID == true_Const)
+            if (ReadDevID == true)
             {
                 GetDeviceID(ref PrinterDevIDStr);
             }
@@ -942,11 +927,10 @@ namespace IDP1000
                 temp_Byte = (byte)int.Parse(PrinterKY.Substring(4, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
                 // Pen health is bits 2-3 of the fifth character. For example, 'C' (1100) gives 3
                 // and '4' gives 1.
-                KY_PenHealth = (byte)((temp_Byte >> 2) & 0x3);
+                KY_PenHealth = (temp_Byte >> 2) & 0x3;
 
                 // The first two characters of each block are read as the pen or ink type byte.
-                byte penTypeByte = (byte)int.Parse(PrinterKY.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                KY_PenType = penTypeByte;
+                KY_PenType = int.Parse(PrinterKY.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 // now get mc part
                 index = PrinterDevIDStr.IndexOf(";S:", 0);
@@ -954,10 +938,9 @@ namespace IDP1000
                 PrinterMC = PrinterDevIDStr.Substring(index + 28, 8);
 
                 temp_Byte = (byte)int.Parse(PrinterMC.Substring(4, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                MC_PenHealth = (byte)((temp_Byte >> 2) & 0x3);
+                MC_PenHealth = (temp_Byte >> 2) & 0x3;
 
-                penTypeByte = (byte)int.Parse(PrinterMC.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                MC_PenType = penTypeByte;
+                MC_PenType = int.Parse(PrinterMC.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 // now get k part
                 index = PrinterDevIDStr.IndexOf(";S:", 0);
@@ -965,24 +948,22 @@ namespace IDP1000
                 PrinterK = PrinterDevIDStr.Substring(index + 36, 8);
 
                 // The last two characters are the ink level. For example, "64" gives 100.
-                byte inkByte = (byte)int.Parse(PrinterK.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                K_inkLevel = inkByte;
+                K_inkLevel = int.Parse(PrinterK.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 temp_Byte = (byte)int.Parse(PrinterK.Substring(5, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
                 // The OEM field is bits 1-2 of the sixth character. For example, '6' (0110) gives
                 // 3.
-                K_inkOEMField = (byte)((temp_Byte >> 1) & 0x3);
+                K_inkOEMField = (temp_Byte >> 1) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterK.Substring(4, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                K_InkHealth = (byte)((temp_Byte >> 2) & 0x3);
+                K_InkHealth = (temp_Byte >> 2) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterK.Substring(3, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
                 // The level trigger is the low three bits of the fourth character. For example,
                 // 'F' gives 7 and '9' gives 1.
-                K_inkLevelTrig = (byte)(temp_Byte & 0x7);
+                K_inkLevelTrig = temp_Byte & 0x7;
 
-                inkByte = (byte)int.Parse(PrinterK.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                K_InkType = inkByte;
+                K_InkType = int.Parse(PrinterK.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
 
                 // now get c part
@@ -990,20 +971,18 @@ namespace IDP1000
                 index = index + 2;
                 PrinterC = PrinterDevIDStr.Substring(index + 44, 8);
 
-                inkByte = (byte)int.Parse(PrinterC.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                C_inkLevel = inkByte;
+                C_inkLevel = int.Parse(PrinterC.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 temp_Byte = (byte)int.Parse(PrinterC.Substring(5, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                C_inkOEMField = (byte)((temp_Byte >> 1) & 0x3);
+                C_inkOEMField = (temp_Byte >> 1) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterC.Substring(4, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                C_InkHealth = (byte)((temp_Byte >> 2) & 0x3);
+                C_InkHealth = (temp_Byte >> 2) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterC.Substring(3, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                C_inkLevelTrig = (byte)(temp_Byte & 0x7);
+                C_inkLevelTrig = temp_Byte & 0x7;
 
-                inkByte = (byte)int.Parse(PrinterC.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                C_InkType = inkByte;
+                C_InkType = int.Parse(PrinterC.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
 
                 // now get m part
@@ -1011,20 +990,18 @@ namespace IDP1000
                 index = index + 2;
                 PrinterM = PrinterDevIDStr.Substring(index + 52, 8);
 
-                inkByte = (byte)int.Parse(PrinterM.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                M_inkLevel = inkByte;
+                M_inkLevel = int.Parse(PrinterM.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 temp_Byte = (byte)int.Parse(PrinterM.Substring(5, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                M_inkOEMField = (byte)((temp_Byte >> 1) & 0x3);
+                M_inkOEMField = (temp_Byte >> 1) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterM.Substring(4, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                M_InkHealth = (byte)((temp_Byte >> 2) & 0x3);
+                M_InkHealth = (temp_Byte >> 2) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterM.Substring(3, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                M_inkLevelTrig = (byte)(temp_Byte & 0x7);
+                M_inkLevelTrig = temp_Byte & 0x7;
 
-                inkByte = (byte)int.Parse(PrinterM.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                M_InkType = inkByte;
+                M_InkType = int.Parse(PrinterM.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
 
                 // now get y part
@@ -1032,20 +1009,18 @@ namespace IDP1000
                 index = index + 2;
                 PrinterY = PrinterDevIDStr.Substring(index + 60, 8);
 
-                inkByte = (byte)int.Parse(PrinterY.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                Y_inkLevel = inkByte;
+                Y_inkLevel = int.Parse(PrinterY.Substring(6, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 temp_Byte = (byte)int.Parse(PrinterY.Substring(5, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                Y_inkOEMField = (byte)((temp_Byte >> 1) & 0x3);
+                Y_inkOEMField = (temp_Byte >> 1) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterY.Substring(4, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                Y_InkHealth = (byte)((temp_Byte >> 2) & 0x3);
+                Y_InkHealth = (temp_Byte >> 2) & 0x3;
 
                 temp_Byte = (byte)int.Parse(PrinterY.Substring(3, 1), System.Globalization.NumberStyles.AllowHexSpecifier);
-                Y_inkLevelTrig = (byte)(temp_Byte & 0x7);
+                Y_inkLevelTrig = temp_Byte & 0x7;
 
-                inkByte = (byte)int.Parse(PrinterY.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                Y_InkType = inkByte;
+                Y_InkType = int.Parse(PrinterY.Substring(0, 2), System.Globalization.NumberStyles.AllowHexSpecifier);
 
                 return_Value = true;
             }
@@ -1086,14 +1061,14 @@ namespace IDP1000
         {
             int tempIndex;
             string TempDevIDStr = null;
-            string TempMFGStr, TempNameStr, TempDescriptionStr;
-            string TempModelStr, PenMpnProdStr;
+            string TempMFGStr, TempNameStr;
+            string TempModelStr;
             String TempSerialNumStr;
             bool return_Value = false;
 
             // All parts start empty, so a missing tag leaves TempNameStr empty and the model
             // check below fails.
-            TempSerialNumStr = TempNameStr = PenMpnProdStr = TempMFGStr = TempModelStr = TempDescriptionStr = "";
+            TempSerialNumStr = TempNameStr = TempMFGStr = TempModelStr = "";
 
             // The device ID is fetched over SNMP from the given address and kept local.
             // PrinterDevIDStr is not changed.
@@ -1136,7 +1111,7 @@ namespace IDP1000
                     || (string.Equals(TempNameStr, "ZENDANEXIDP1004")))
                 {
                     // The ref parameter receives the serial number, not the model name.
-                    str_PrinterSerialNumParam = String.Copy(TempSerialNumStr);
+                    str_PrinterSerialNumParam = TempSerialNumStr;
                     return_Value = true;
                 }
             }
@@ -1153,9 +1128,7 @@ namespace IDP1000
         // ***********************************************************************************************
         public bool Printer_GetOEMDevStatus(bool WaitForIdle, bool ReadDevID)
         {
-            const bool true_Const = true;
-
-            if (ReadDevID == true_Const)
+            if (ReadDevID == true)
             {
                 GetDeviceID(ref PrinterDevIDStr);
             }

@@ -33,7 +33,7 @@ namespace IDP1000
                 Printer_GetPrinterMS(true);
 
                 // Only machine state 0 lets the command through. Any other state returns false.
-                if ((Printer_MachineState == 0))
+                if ((Printer_MachineState == PrinterStateIdle))
                 {
                     // If neither port radio button is checked, nothing is sent and false is
                     // returned.
@@ -82,10 +82,8 @@ namespace IDP1000
                     // The zero ends the data for the sbyte* string constructor, which stops at the
                     // first zero byte. A zero inside the response cuts the string short at that
                     // point. Bytes are decoded with the system's default ANSI code page.
-                    tmpRespBuffer[RetSize] = (byte)0;
-                    string tmpStr = new string ((sbyte*)tmpRespBuffer);
-
-                    RespString = String.Copy(tmpStr);
+                    tmpRespBuffer[RetSize] = 0;
+                    RespString = new string ((sbyte*)tmpRespBuffer);
 
                     bRes = true;
                 }
@@ -169,8 +167,7 @@ namespace IDP1000
                         // not valid hex throws FormatException during painting.
                         TextBrush = new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme, 16)));
                         SolidBrush BackBrush= new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme2, 16)));
-                        Rectangle BackRect = e.Bounds;
-                        g.FillRectangle(BackBrush, BackRect);
+                        g.FillRectangle(BackBrush, e.Bounds);
                         BackBrush.Dispose();
                     }        
                     else
@@ -183,8 +180,7 @@ namespace IDP1000
                 {
                     TextBrush = new SolidBrush (Color.FromArgb(Convert.ToInt32("FF848383", 16)));
                     SolidBrush BackBrush= new SolidBrush (Color.FromArgb(Convert.ToInt32("bcbcbc", 16)));
-                    Rectangle BackRect = e.Bounds;
-                    g.FillRectangle(BackBrush, BackRect);
+                    g.FillRectangle(BackBrush, e.Bounds);
                     BackBrush.Dispose();
                 }
             }
@@ -194,8 +190,7 @@ namespace IDP1000
                 {
                     TextBrush = new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme, 16)));
                     SolidBrush BackBrush= new SolidBrush (Color.FromArgb(Convert.ToInt32(ColorScheme2, 16)));
-                    Rectangle BackRect = e.Bounds;
-                    g.FillRectangle(BackBrush, BackRect);
+                    g.FillRectangle(BackBrush, e.Bounds);
                     BackBrush.Dispose();
                 }        
                 else
@@ -212,9 +207,7 @@ namespace IDP1000
             sf.Alignment = StringAlignment.Center;
             sf.LineAlignment = StringAlignment.Center;
             
-            RectangleF RectF = (RectangleF)TabBounds;
-           
-            g.DrawString(TabPg.Text, TabFont, TextBrush, RectF, sf);
+            g.DrawString(TabPg.Text, TabFont, TextBrush, TabBounds, sf);
             TextBrush.Dispose();
             TabFont.Dispose();
             sf.Dispose();
@@ -705,15 +698,14 @@ namespace IDP1000
 
         private void LeftMarginUpDown_ValueChanged(object sender, System.EventArgs e)
         {
-            int value = 0;
             Point tmp = MarginPageLabel.Location;
 
-            if (LeftMarginUpDown.Value > value)
+            if (LeftMarginUpDown.Value > 0)
             {
                 RightPicBox.Visible = true;
                 LeftPicBox.Visible = false;
             }
-            else if (LeftMarginUpDown.Value < value)
+            else if (LeftMarginUpDown.Value < 0)
             {
                 RightPicBox.Visible = false;
                 LeftPicBox.Visible = true;
@@ -733,17 +725,16 @@ namespace IDP1000
 
         private void TopMarginUpDown_ValueChanged(object sender, EventArgs e)
         {
-            int value = 0;
             Point tmp = MarginPageLabel.Location;
 
             // A positive top margin shows the down arrow and a negative one the up arrow. Zero
             // hides both.
-            if (TopMarginUpDown.Value > value)
+            if (TopMarginUpDown.Value > 0)
             {
                 UpPicBox.Visible = false;
                 DownPicBox.Visible = true;
             }
-            else if (TopMarginUpDown.Value < value)
+            else if (TopMarginUpDown.Value < 0)
             {
                 UpPicBox.Visible = true;
                 DownPicBox.Visible = false;

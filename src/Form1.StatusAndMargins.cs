@@ -481,9 +481,9 @@ namespace IDP1000
                             // non-integer value throws and is reported by the catch below.
                             double int_SPLeft = int.Parse(string_MarginValues.Substring(0, int_Comma));
                             double int_SPTop = int.Parse(string_MarginValues.Substring(int_Comma + 1));
-                            double double_SPLeftVal = int_SPLeft / 10.0;
+                            double double_SPLeftVal = int_SPLeft / MarginTenths;
                             LeftMarginValLabel.Text = "" + double_SPLeftVal.ToString("F1");
-                            double double_SPTopVal = int_SPTop / 10.0;
+                            double double_SPTopVal = int_SPTop / MarginTenths;
                             TopMarginValLabel.Text = "" + double_SPTopVal.ToString("F1");
 
                             if (bool_LoadToPrinterMarginField)
@@ -527,9 +527,6 @@ namespace IDP1000
         /// 
         public void App_SaveMarginsToFile()
         {
-            // The factor 10 turns the up-down values into whole tenths for the file. For example,
-            // 4.25 becomes 42 after the cast truncates the fraction.
-            int TEMPMARGINVAL = 10;
             int appsFilePos;
             string settingsFileName, settingLine, settingLine2;
             StreamWriter newSettingsFile = null;
@@ -572,8 +569,10 @@ namespace IDP1000
                         int_MatchingFound = 0;
                         settingLine2 = AppListSaveComboBox.Text;
                      
-                        int_SPLeft = (int)(LeftMarginUpDown.Value * TEMPMARGINVAL);
-                        int_SPTop = (int)(TopMarginUpDown.Value * TEMPMARGINVAL);
+                        // The up-down values go to the file in whole tenths. For example, 4.25
+                        // becomes 42 after the cast truncates the fraction.
+                        int_SPLeft = (int)(LeftMarginUpDown.Value * MarginTenths);
+                        int_SPTop = (int)(TopMarginUpDown.Value * MarginTenths);
                         do
                         {
                             settingLine = oldSettingsFile.ReadLine();
@@ -655,11 +654,11 @@ namespace IDP1000
             // checked, the current language is kept.
             if (ENRadioButton.Checked == true)
             {
-                Module1.SelectedLanguage = 0;
+                Module1.SelectedLanguage = (int)Module1.OSLangIndex.language_en;
             }
             else if (DERadioButton.Checked == true)
             {
-                Module1.SelectedLanguage = 1;
+                Module1.SelectedLanguage = (int)Module1.OSLangIndex.language_de;
             }
 
             // Set Margin Calibration Tab
