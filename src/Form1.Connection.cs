@@ -455,9 +455,9 @@ namespace IDP1000
             // returns true.
             bool Success = true;
             Socket sender = null;
-            Byte[] PTR_filebuffer;
+            Byte[] filebuffer;
 
-            PTR_filebuffer = new Byte[DataByteSize];
+            filebuffer = new Byte[DataByteSize];
 
             try
             {
@@ -472,9 +472,9 @@ namespace IDP1000
                     {
                         // The unmanaged data is copied into a managed array because Socket.Send
                         // takes a byte array.
-                        Marshal.Copy((IntPtr)DataBuff, PTR_filebuffer, 0, DataByteSize);
+                        Marshal.Copy((IntPtr)DataBuff, filebuffer, 0, DataByteSize);
                         sender.SendTimeout = 200;
-                        sender.Send(PTR_filebuffer);
+                        sender.Send(filebuffer);
                     }
                 }
             }
@@ -537,10 +537,7 @@ namespace IDP1000
             return blnSuccess;
         }
 
-        /// <summary>
-        /// Marshalled as a one-byte bool for callers passing it across interop.
-        /// </summary>
-        public void App_ShowPortConnectionLogo([MarshalAs(UnmanagedType.U1)] bool PrinterConnection)
+        public void App_ShowPortConnectionLogo(bool PrinterConnection)
         {
             if (USBRadioButton.Checked == true)
             {

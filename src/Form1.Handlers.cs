@@ -850,7 +850,7 @@ namespace IDP1000
             // straight to the list. An index of -1 means nothing is selected.
             if (index >= 0 && index < PreConfiguredPrinterList.Count)
             {
-                manualIpTextBox.Text = PreConfiguredPrinterList[index].ipAddr.ToString();
+                manualIpTextBox.Text = PreConfiguredPrinterList[index].ipAddr;
             }
         }
 

@@ -528,7 +528,7 @@ namespace IDP1000
         public void App_SaveMarginsToFile()
         {
             int appsFilePos;
-            string settingsFileName, settingLine, settingLine2;
+            string settingsFileName, settingLine, appName;
             StreamWriter newSettingsFile = null;
             StreamReader oldSettingsFile = null;
             int int_SPLeft, int_SPTop;
@@ -567,7 +567,7 @@ namespace IDP1000
                         int int_End = 0;
                       
                         int_MatchingFound = 0;
-                        settingLine2 = AppListSaveComboBox.Text;
+                        appName = AppListSaveComboBox.Text;
                      
                         // The up-down values go to the file in whole tenths. For example, 4.25
                         // becomes 42 after the cast truncates the fraction.
@@ -589,14 +589,14 @@ namespace IDP1000
                                 // The line whose key (the text before the first colon) is the
                                 // selected name is replaced with the new margins. All other lines
                                 // are copied unchanged.
-                                if (!string.Equals(settingLine.Split(':')[0], settingLine2))
+                                if (!string.Equals(settingLine.Split(':')[0], appName))
                                 {
                                     appsData[appsFilePos] = settingLine;
                                     appsFilePos = appsFilePos + 1; 
                                 }
                                 else
                                 {
-                                    appsData[appsFilePos] = settingLine2 + ":" + int_SPLeft + "," + int_SPTop;
+                                    appsData[appsFilePos] = appName + ":" + int_SPLeft + "," + int_SPTop;
                                     appsFilePos = appsFilePos + 1;
                                     int_MatchingFound = 1;
                                 }
@@ -606,7 +606,7 @@ namespace IDP1000
                        // If no line matched, the entry is appended at the end.
                        if(int_MatchingFound == 0)
                         {
-                            appsData[appsFilePos] = settingLine2 + ":" + int_SPLeft + "," + int_SPTop;
+                            appsData[appsFilePos] = appName + ":" + int_SPLeft + "," + int_SPTop;
                             appsFilePos = appsFilePos + 1;
                         }
                         // The reader must be closed before the same file is reopened for writing
